@@ -139,12 +139,12 @@ namespace Evvavo.Types.TutorialDisplay_2881725b50c948b1b8eacc9df0b4deb0
         }
 
         /// <summary>
-        /// The variable carries a bool, not the enum. True maps to ThreeToNine and false to Square,
-        /// so any other ProportionType value is never reproduced on clients.
+        /// The variable carries a bool, not the enum. True maps to Save and false to NotSave, as
+        /// ProportionInspector follows them.
         /// </summary>
         private void OnProportionChanged(bool oldValue, bool newValue)
         {
-            _tutorialDisplay.Proportion = newValue ? TutorialDisplay.ProportionType.ThreeToNine : TutorialDisplay.ProportionType.Square;
+            _tutorialDisplay.Proportion = newValue ? TutorialDisplay.ProportionType.Save : TutorialDisplay.ProportionType.NotSave;
         }
 
         private void OnPaddingLeftChanged(float oldValue, float newValue)
