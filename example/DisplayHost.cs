@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Globalization;
-using System.Linq;
 using System.Reflection;
 using Evvavo;
 using Evvavo.Public;
