@@ -164,13 +164,12 @@ namespace Unity.Netcode
                 List<NetworkBehaviour> behaviours = Behaviours(_spawnedObjects[index]);
                 if (!IsServer)
                 {
-                    List<NetworkBehaviour> serverBehaviours = Behaviours(ServerManager._spawnedObjects[index]);
-                    for (int behaviour = 0; behaviour < behaviours.Count; behaviour++)
+                    IEnumerable<(NetworkVariableBase Server, NetworkVariableBase Client)> pairs = Behaviours(ServerManager._spawnedObjects[index])
+                        .Zip(behaviours, (server, client) => server.NetworkVariables().Zip(client.NetworkVariables()))
+                        .SelectMany(variables => variables);
+                    foreach ((NetworkVariableBase server, NetworkVariableBase client) in pairs)
                     {
-                        foreach ((NetworkVariableBase server, NetworkVariableBase client) in serverBehaviours[behaviour].NetworkVariables().Zip(behaviours[behaviour].NetworkVariables()))
-                        {
-                            server.Join(client);
-                        }
+                        server.Join(client);
                     }
                 }
 
