@@ -1,12 +1,15 @@
 // Stand-in for Unity Netcode for GameObjects (Unity.Netcode). There is no transport: the peers live
 // in one process and a client's NetworkManager is pointed at the server's. Objects are matched by
 // their spawn order, NetworkBehaviours by their order on the object and NetworkVariables by their
-// field order. There is no code generation either, so a [ClientRpc] method called directly runs
-// where it is called, as on a host, and never reaches another peer.
+// field order. In place of code generation, Harmony patches each [ClientRpc] and [ServerRpc] method
+// when its behaviour spawns: a server's ClientRpc call runs at once on every client's behaviour of
+// the same place (and on the server itself when it is a host), a client's ServerRpc call runs on the
+// server's. Ownership is not modelled: every object is the server's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using HarmonyLib;
 using UnityEngine;
 
 namespace Unity.Netcode
@@ -16,12 +19,26 @@ namespace Unity.Netcode
     {
     }
 
+    [AttributeUsage(AttributeTargets.Method)]
+    public class ServerRpcAttribute : Attribute
+    {
+        public bool RequireOwnership { get; set; } = true;
+    }
+
     public class NetworkObject : MonoBehaviour
     {
     }
 
     public abstract class NetworkBehaviour : MonoBehaviour
     {
+        private static readonly Harmony _rpcPatcher = new Harmony("Unity.Netcode stand-in");
+        private static readonly HashSet<Type> _patchedTypes = new HashSet<Type>();
+
+        /// <summary>
+        /// On the server: the joined clients' behaviours of the same place. On a client: the server's.
+        /// </summary>
+        internal List<NetworkBehaviour> Peers { get; } = new List<NetworkBehaviour>();
+
         public NetworkManager NetworkManager { get; internal set; }
 
         public bool IsServer => NetworkManager != null && NetworkManager.IsServer;
@@ -43,6 +60,64 @@ namespace Unity.Netcode
                 .OrderBy(field => field.MetadataToken)
                 .Select(field => field.GetValue(this))
                 .OfType<NetworkVariableBase>();
+        }
+
+        internal static void PatchRpcs(Type type)
+        {
+            if (!_patchedTypes.Add(type))
+            {
+                return;
+            }
+
+            foreach (MethodInfo method in type.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+            {
+                string prefix = method.IsDefined(typeof(ClientRpcAttribute)) ? nameof(ClientRpcPrefix)
+                    : method.IsDefined(typeof(ServerRpcAttribute)) ? nameof(ServerRpcPrefix)
+                    : null;
+                if (prefix != null)
+                {
+                    _rpcPatcher.Patch(method, new HarmonyMethod(typeof(NetworkBehaviour).GetMethod(prefix, BindingFlags.Static | BindingFlags.NonPublic)));
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs before a ClientRpc body, which runs only when this returns true. A call on the server
+        /// goes to every listening client, and runs on the server only when it is a host.
+        /// </summary>
+        private static bool ClientRpcPrefix(NetworkBehaviour __instance, MethodBase __originalMethod, object[] __args)
+        {
+            if (!__instance.IsServer)
+            {
+                return true;
+            }
+
+            foreach (NetworkBehaviour client in __instance.Peers.Where(client => client.NetworkManager != null && client.NetworkManager.IsListening).ToList())
+            {
+                __originalMethod.Invoke(client, __args);
+            }
+
+            return __instance.NetworkManager.IsClient;
+        }
+
+        /// <summary>
+        /// Runs before a ServerRpc body: a server runs it itself, a client's call runs on the server.
+        /// </summary>
+        private static bool ServerRpcPrefix(NetworkBehaviour __instance, MethodBase __originalMethod, object[] __args)
+        {
+            if (__instance.IsServer)
+            {
+                return true;
+            }
+
+            if (__originalMethod.GetCustomAttribute<ServerRpcAttribute>().RequireOwnership)
+            {
+                Debug.LogError($"{__originalMethod.Name}: only the owner can call it, and the server owns every object");
+                return false;
+            }
+
+            __originalMethod.Invoke(__instance.Peers[0], __args);
+            return false;
         }
     }
 
@@ -164,17 +239,20 @@ namespace Unity.Netcode
                 List<NetworkBehaviour> behaviours = Behaviours(_spawnedObjects[index]);
                 if (!IsServer)
                 {
-                    IEnumerable<(NetworkVariableBase Server, NetworkVariableBase Client)> pairs = Behaviours(ServerManager._spawnedObjects[index])
-                        .Zip(behaviours, (server, client) => server.NetworkVariables().Zip(client.NetworkVariables()))
-                        .SelectMany(variables => variables);
-                    foreach ((NetworkVariableBase server, NetworkVariableBase client) in pairs)
+                    foreach ((NetworkBehaviour server, NetworkBehaviour client) in Behaviours(ServerManager._spawnedObjects[index]).Zip(behaviours))
                     {
-                        server.Join(client);
+                        server.Peers.Add(client);
+                        client.Peers.Add(server);
+                        foreach ((NetworkVariableBase serverVariable, NetworkVariableBase clientVariable) in server.NetworkVariables().Zip(client.NetworkVariables()))
+                        {
+                            serverVariable.Join(clientVariable);
+                        }
                     }
                 }
 
                 foreach (NetworkBehaviour behaviour in behaviours)
                 {
+                    NetworkBehaviour.PatchRpcs(behaviour.GetType());
                     behaviour.NetworkManager = this;
                     behaviour.OnNetworkSpawn();
                 }

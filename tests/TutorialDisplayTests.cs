@@ -4,6 +4,7 @@ using Evvavo;
 using Evvavo.Types.TutorialDisplay_2881725b50c948b1b8eacc9df0b4deb0;
 using TMPro;
 using TutorialDisplayExample;
+using Unity.Netcode;
 using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
@@ -200,6 +201,7 @@ namespace TutorialDisplayTests
         [Fact]
         public void ChangesOnTheHostShowOnTheClientAfterOneFrame()
         {
+            DisplayHost.RunToEnd(_host.Wrapper.Text("Hello"));
             _host.Wrapper.TextColor = new Color(0f, 0f, 1f, 1f);
             _host.Wrapper.TextFont = FontsContainer.Fonts.RobotoMono;
             _host.Wrapper.FontSizeMax = 50f;
@@ -219,12 +221,22 @@ namespace TutorialDisplayTests
             _host.PlayFrame();
 
             Assert.Equal(
-                "color=RGBA(0, 0, 1, 1) font=RobotoMono size=20..50 autosize=True align=Right/Bottom style=Bold, Italic, Underline, Strikethrough margin=(1, 2, 3, 4) scale=(0.5, 1, 1)",
-                DisplayHost.Describe(_host.ClientDisplay).Split(' ', 2)[1]);
+                "text=\"Hello\" color=RGBA(0, 0, 1, 1) font=RobotoMono size=20..50 autosize=True align=Right/Bottom style=Bold, Italic, Underline, Strikethrough margin=(1, 2, 3, 4) scale=(0.5, 1, 1)",
+                DisplayHost.Describe(_host.ClientDisplay));
 
             _host.Execute($"Proportion {DisplayType}.ProportionType.NotSave");
             _host.PlayFrame();
             Assert.Equal(new Vector3(1f, 1f, 1f), ClientText.transform.localScale);
+
+            // A client that joins now shows the values and the text set before it joined.
+            GameObject lateRoot = new GameObject("Late client");
+            NetworkManager lateManager = lateRoot.AddComponent<NetworkManager>();
+            GameObject lateDisplay = DisplayHost.BuildDisplay();
+            lateDisplay.transform.SetParent(lateRoot.transform);
+            lateManager.ServerManager = _host.HostManager;
+            lateManager.StartClient();
+            Engine.PlayFrame(_host.HostRoot, lateRoot);
+            Assert.Equal(DisplayHost.Describe(_host.ClientDisplay), DisplayHost.Describe(lateDisplay));
         }
 
         [Fact]

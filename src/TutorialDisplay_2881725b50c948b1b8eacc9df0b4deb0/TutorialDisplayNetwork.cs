@@ -36,8 +36,8 @@ namespace Evvavo.Types.TutorialDisplay_2881725b50c948b1b8eacc9df0b4deb0
             new NetworkVariable<TutorialDisplay.AlignmentVerticalType>(TutorialDisplay.AlignmentVerticalType.Bottom);
 
         /// <summary>
-        /// Last text sent by the server. It starts null, so the first server FixedUpdate sends the
-        /// current text unless TextInspector is also null.
+        /// Last text sent by the server. It starts null, and a joining client sets it back to null,
+        /// so the next server FixedUpdate sends the current text unless TextInspector is also null.
         /// </summary>
         private string _text;
         private TutorialDisplay _tutorialDisplay;
@@ -90,6 +90,28 @@ namespace Evvavo.Types.TutorialDisplay_2881725b50c948b1b8eacc9df0b4deb0
                 PaddingRight.OnValueChanged += OnPaddingRightChanged;
                 PaddingTop.OnValueChanged += OnPaddingTopChanged;
                 PaddingBottom.OnValueChanged += OnPaddingBottomChanged;
+
+                // A joining client receives the values the server already holds without
+                // OnValueChanged, and the text only from RPCs sent after it joined, so it applies
+                // the values here and asks the server to send the text again.
+                OnTextColorChanged(default, TextColor.Value);
+                OnTextFontChanged(default, TextFont.Value);
+                OnFontSizeMaxChanged(default, FontSizeMax.Value);
+                OnFontSizeMinChanged(default, FontSizeMin.Value);
+
+                OnHorizontalAlignmentChanged(default, HorizontalAlignment.Value);
+                OnVerticalAlignmentChanged(default, VerticalAlignment.Value);
+                OnBoldStyleChanged(default, BoldStyle.Value);
+                OnItalicStyleChanged(default, ItalicStyle.Value);
+                OnUnderlinedStyleChanged(default, UnderlinedStyle.Value);
+                OnStrikethroughStyleChanged(default, StrikethroughStyle.Value);
+                OnProportionChanged(default, SaveProportion.Value);
+
+                OnPaddingLeftChanged(default, PaddingLeft.Value);
+                OnPaddingRightChanged(default, PaddingRight.Value);
+                OnPaddingTopChanged(default, PaddingTop.Value);
+                OnPaddingBottomChanged(default, PaddingBottom.Value);
+                RequestTextServerRpc();
             }
         }
 
@@ -262,8 +284,8 @@ namespace Evvavo.Types.TutorialDisplay_2881725b50c948b1b8eacc9df0b4deb0
 
 
             // The text goes out as an RPC only when it differs from the last sent value. An RPC
-            // reaches only the clients connected at that moment, so a peer that joins later gets
-            // the text only on its next change.
+            // reaches only the clients connected at that moment, so a peer that joins later asks
+            // for it through RequestTextServerRpc.
             if (_text != _tutorialDisplay.TextInspector)
             {
                 _text = _tutorialDisplay.TextInspector;
@@ -284,6 +306,16 @@ namespace Evvavo.Types.TutorialDisplay_2881725b50c948b1b8eacc9df0b4deb0
             // On a host this call also runs locally and writes back the same text the server just
             // read.
             _tutorialDisplay.TextInspector = text;
+        }
+
+        /// <summary>
+        /// Forgets the last sent text, so the next server FixedUpdate sends the current text to
+        /// every client again.
+        /// </summary>
+        [ServerRpc(RequireOwnership = false)]
+        private void RequestTextServerRpc()
+        {
+            _text = null;
         }
 
 
